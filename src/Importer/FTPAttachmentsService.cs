@@ -63,7 +63,7 @@ namespace Importer
 			Global.Log("Migrating files to FTP Attachments.... ");
 			try
 			{
-				if( sforceWebService == null) sforceWebService = SFServiceManager.GetService();
+				if( sforceWebService == null) sforceWebService = Bussiness.GetService();
 				if( sforceWebService != null) oFTPAtt = GetServiceFromSession(sforceWebService.Url, sforceWebService.SessionHeaderValue.sessionId);
 				results = oFTPAtt.Attach(arrFTPAttachments);
 			}

@@ -231,6 +231,119 @@ namespace Importer.FTPAttachments {
         }
     }
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.5420")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class FTPAttachments {
+        
+        private string bodyField;
+        
+        private string commentField;
+        
+        private string folderField;
+        
+        private bool isPublicField;
+        
+        private FTPAttachmentParent[] parentsField;
+        
+        private string fileNameField;
+        
+        private string serverProfileField;
+        
+        public string Body {
+            get {
+                return this.bodyField;
+            }
+            set {
+                this.bodyField = value;
+            }
+        }
+        
+        public string Comment {
+            get {
+                return this.commentField;
+            }
+            set {
+                this.commentField = value;
+            }
+        }
+        
+        public string Folder {
+            get {
+                return this.folderField;
+            }
+            set {
+                this.folderField = value;
+            }
+        }
+        
+        public bool IsPublic {
+            get {
+                return this.isPublicField;
+            }
+            set {
+                this.isPublicField = value;
+            }
+        }
+        
+        public FTPAttachmentParent[] Parents {
+            get {
+                return this.parentsField;
+            }
+            set {
+                this.parentsField = value;
+            }
+        }
+        
+        public string FileName {
+            get {
+                return this.fileNameField;
+            }
+            set {
+                this.fileNameField = value;
+            }
+        }
+        
+        public string ServerProfile {
+            get {
+                return this.serverProfileField;
+            }
+            set {
+                this.serverProfileField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.5420")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class FTPAttachmentParent {
+        
+        private string fieldNameField;
+        
+        private string iDField;
+        
+        public string FieldName {
+            get {
+                return this.fieldNameField;
+            }
+            set {
+                this.fieldNameField = value;
+            }
+        }
+        
+        public string ID {
+            get {
+                return this.iDField;
+            }
+            set {
+                this.iDField = value;
+            }
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
