@@ -202,7 +202,7 @@ namespace Importer
                                 arrNewRecords[i].IsPublic = false;
                                 arrNewRecords[i].Parents = arrParents;
                                 arrNewRecords[i].FileName = strFileName;
-                                arrNewRecords[i].ServerProfile = "Default";
+                                arrNewRecords[i].ServerProfile = strServerProfile;
                             }
 
                             if (bContinue)
@@ -244,11 +244,11 @@ namespace Importer
                 }
                 catch (Exception exc)
                 {
-                    Global.Log("[Failure] File " + strTempFileName + " could not be attached to " + arrData[3] + ". " + exc.Message);
+                    Global.Log("[Failure] File " + strTempFileName + " could not be attached to " + arrData[1] + ". " + exc.Message);
                     Global.Log(exc);
                     if (arrResult != null && arrResult.Length > 0 && arrResult[0] != null)
                     {
-                        arrResult[0] = GetResult("[Failure] File " + strTempFileName + " could not be attached to " + arrData[3] + ". " + exc.Message, false);
+                        arrResult[0] = GetResult("[Failure] File " + strTempFileName + " could not be attached to " + arrData[1] + ". " + exc.Message, false);
                         arrResult[0].ErrorCode = FTPAttachments.ErrorCode.Unknown;
                     }
                 }

@@ -41,6 +41,7 @@ namespace Importer.Tests
         [Fact]
         public void CheckSubscriptionRefuses()
         {
+            Global.LogFilePath = Path.Combine(ImporterProcess.NewFolder(), "run.log");
             Global.IsEval = false;
             TextWriter console = Console.Out;
             var output = new StringWriter();
