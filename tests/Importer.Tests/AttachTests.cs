@@ -32,15 +32,22 @@ namespace Importer.Tests
             return (Result)attach.Invoke(null, new object[] { new[] { "Id", RecordId, "Reports", strFilePath }, bDo_not_move });
         }
 
-        /// <summary>Sets an appSetting of App.config, as loaded by Mono's configuration system, for one test; returns the old value.</summary>
-        private static string SetAppSetting(string strKey, string strValue)
+        /// <summary>Calls AttachToSalesforce with an appSetting of App.config, as Mono's configuration system loaded it, changed for the call.</summary>
+        private static Result AttachWithAppSetting(string strKey, string strValue, string strFilePath)
         {
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
             KeyValueConfigurationElement setting = config.AppSettings.Settings[strKey];
             string strOld = setting.Value;
             setting.Value = strValue;
-            return strOld;
+            try
+            {
+                return AttachToSalesforce(strFilePath, false);
+            }
+            finally
+            {
+                setting.Value = strOld;
+            }
         }
 
         private string NewFile(string strName, int iSize)
@@ -58,16 +65,7 @@ namespace Importer.Tests
             string strName = RecordId + "~" + RecordId + "~report.txt";
             string strPath = NewFile(strName, 3000);
             byte[] bytes = File.ReadAllBytes(strPath);
-            string strOldProfile = SetAppSetting("ServerProfile", "Archive");
-            Result result;
-            try
-            {
-                result = AttachToSalesforce(strPath, false);
-            }
-            finally
-            {
-                SetAppSetting("ServerProfile", strOldProfile);
-            }
+            Result result = AttachWithAppSetting("ServerProfile", "Archive", strPath);
 
             string strMessage = "[Success] File " + strName + " attached successfully to " + RecordId + ".";
             Assert.True(result.Success);
@@ -92,7 +90,7 @@ namespace Importer.Tests
             Result large = AttachToSalesforce(strLarge, false);
             Assert.False(large.Success);
             Assert.Equal("[Failure] File large.txt could not be attached to " + RecordId + ". File size exceeds Maximum limit.", large.ErrorMsg);
-            Assert.False(Directory.Exists(Path.Combine(m_standIns.Store, RecordId, "Reports")) && File.Exists(Path.Combine(m_standIns.Store, RecordId, "Reports", "large.txt")));
+            Assert.False(File.Exists(Path.Combine(m_standIns.Store, RecordId, "Reports", "large.txt")));
             Bussiness.m_iMaxSize = 10 * 1024 * 1024;
 
             string strStays = NewFile("stays.txt", 10);
@@ -102,16 +100,7 @@ namespace Importer.Tests
 
             Bussiness.m_service = null;
             Bussiness.m_WebService10 = null;
-            string strOldUrl = SetAppSetting("SFUrl", "http://127.0.0.1:1/services/Soap/u/13.0");
-            Result unreachable;
-            try
-            {
-                unreachable = AttachToSalesforce(strStays, false);
-            }
-            finally
-            {
-                SetAppSetting("SFUrl", strOldUrl);
-            }
+            Result unreachable = AttachWithAppSetting("SFUrl", "http://127.0.0.1:1/services/Soap/u/13.0", strStays);
             Assert.False(unreachable.Success);
             Assert.StartsWith("[Failure] File stays.txt could not be attached to " + RecordId + ". ", unreachable.ErrorMsg);
             Assert.True(File.Exists(strStays));
