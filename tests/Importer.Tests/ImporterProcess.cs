@@ -11,15 +11,10 @@ namespace Importer.Tests
     {
         public static string Run(string workDir, params string[] args)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Importer.exe");
-            var start = new ProcessStartInfo("mono", string.Join(" ", new[] { exe }.Concat(args).Select(a => "\"" + a + "\"")))
-            {
-                WorkingDirectory = workDir,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
+            ProcessStartInfo start = Mono("Importer.exe", args);
+            start.WorkingDirectory = workDir;
+            start.RedirectStandardInput = true;
+            start.RedirectStandardError = true;
             using (Process process = Process.Start(start))
             {
                 process.StandardInput.Close();
@@ -30,7 +25,18 @@ namespace Importer.Tests
             }
         }
 
-        public static string NewFolder()
+        /// <summary>Starts a program built beside the tests under Mono, its standard output read by the caller.</summary>
+        public static ProcessStartInfo Mono(string strExe, params string[] args)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strExe);
+            return new ProcessStartInfo("mono", string.Join(" ", new[] { exe }.Concat(args).Select(a => "\"" + a + "\"")))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+        }
+
+                public static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "importer-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

@@ -25,12 +25,7 @@ namespace Importer.Tests
         {
             ReadImporterConfig();
             Store = ImporterProcess.NewFolder();
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Services.exe");
-            m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Store + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            } };
+            m_process = new Process { StartInfo = ImporterProcess.Mono("Services.exe", Store) };
             m_process.OutputDataReceived += (sender, e) =>
             {
                 lock (m_sbOutput) m_sbOutput.AppendLine(e.Data);
