@@ -77,7 +77,7 @@ namespace Importer
 
                     if (rTemp != null)
                         Console.WriteLine("\n" + rTemp.ErrorMsg);
-                    if (rTemp.ErrorMsg.Contains("[STORAGE_LIMIT_EXCEEDED]"))
+                    if (rTemp.ErrorMsg != null && rTemp.ErrorMsg.Contains("[STORAGE_LIMIT_EXCEEDED]"))
                     {
                         Global.Log(rTemp.ErrorMsg);
                         break;
@@ -270,15 +270,21 @@ namespace Importer
             LumenWorks.Framework.IO.Csv.CsvReader fData = new LumenWorks.Framework.IO.Csv.CsvReader(new StreamReader(strCSVFilePath), false);
             //set the missing field action to be able to set it later and throw exception
             fData.MissingFieldAction = LumenWorks.Framework.IO.Csv.MissingFieldAction.ParseError;
-            fData.FieldCount = 3;
+            fData.FieldCount = 4;
 
             fData.SkipEmptyLines = true;
 
-            while (fData.ReadNextRecord())
+            try
             {
-                iRecords++;
+                while (fData.ReadNextRecord())
+                {
+                    iRecords++;
+                }
             }
-            fData.Dispose();
+            finally
+            {
+                fData.Dispose();
+            }
             return iRecords;
 
         }
