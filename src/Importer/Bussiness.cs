@@ -10,7 +10,7 @@ namespace Importer
         public static Sforce.SforceService m_service = null;
         public static FTPAttachments.FTPAttachmentsWebService10 m_WebService10 = null;
         public static string m_strSuccessFolder = "";
-        public static double m_iMaxSize;
+        public static double m_dMaxSize;
         #endregion
 
         #region Methods
@@ -168,7 +168,7 @@ namespace Importer
                     item.FieldName = arrData[0]; // FieldName
                     item.ID = arrData[1]; // foreignID
 
-                    if (fInfo.Length < m_iMaxSize)
+                    if (fInfo.Length < m_dMaxSize)
                     {
                         if (m_service == null)
                             m_service = GetService();

@@ -179,7 +179,7 @@ namespace Importer
 
                     // Converts megabytes to bytes, so the default of 10 becomes 10 * 1024 * 1024 =
                     // 10,485,760.
-                    Importer.Bussiness.m_iMaxSize = (double)iMaxFileSize * 1024 * 1024;
+                    Importer.Bussiness.m_dMaxSize = (double)iMaxFileSize * 1024 * 1024;
                     
                     //Do Importer and get result
                     arrResult = Importer.Bussiness.Attach(strInputFilePath, noMove);

@@ -19,7 +19,7 @@ namespace Importer.Tests
             m_standIns = standIns;
             Bussiness.m_service = null;
             Bussiness.m_WebService10 = null;
-            Bussiness.m_iMaxSize = 10 * 1024 * 1024;
+            Bussiness.m_dMaxSize = 10 * 1024 * 1024;
             Bussiness.m_strSuccessFolder = Path.Combine(m_strDir, "done");
             Directory.CreateDirectory(Bussiness.m_strSuccessFolder);
             Global.LogFilePath = Path.Combine(m_strDir, "run.log");
@@ -86,12 +86,12 @@ namespace Importer.Tests
             Assert.Equal("[Failure] File could not be attached to " + RecordId + ". File does not exsits.", missing.ErrorMsg);
 
             string strLarge = NewFile("large.txt", 2048);
-            Bussiness.m_iMaxSize = 2048;
+            Bussiness.m_dMaxSize = 2048;
             Result large = AttachToSalesforce(strLarge, false);
             Assert.False(large.Success);
             Assert.Equal("[Failure] File large.txt could not be attached to " + RecordId + ". File size exceeds Maximum limit.", large.ErrorMsg);
             Assert.False(File.Exists(Path.Combine(m_standIns.Store, RecordId, "Reports", "large.txt")));
-            Bussiness.m_iMaxSize = 10 * 1024 * 1024;
+            Bussiness.m_dMaxSize = 10 * 1024 * 1024;
 
             string strStays = NewFile("stays.txt", 10);
             Assert.True(AttachToSalesforce(strStays, true).Success);
