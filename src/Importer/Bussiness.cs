@@ -189,7 +189,6 @@ namespace Importer
                             FTPAttachments.FTPAttachmentParent[] arrParents = new FTPAttachments.FTPAttachmentParent[1];
                             arrParents[0] = item;
 
-                            bool bContinue = true;
                             string strServerProfile = System.Configuration.ConfigurationManager.AppSettings["ServerProfile"];
                             if(strServerProfile == null || strServerProfile.Length <=0)
                                 strServerProfile = "Default";
@@ -205,8 +204,7 @@ namespace Importer
                                 arrNewRecords[i].ServerProfile = strServerProfile;
                             }
 
-                            if (bContinue)
-                                arrResult = m_WebService10.Attach(arrNewRecords);
+                            arrResult = m_WebService10.Attach(arrNewRecords);
 
                             if (arrResult != null && arrResult.Length > 0 && arrResult[0] != null)
                             {

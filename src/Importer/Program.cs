@@ -22,8 +22,7 @@ namespace Importer
                 #region set values for input parameters
                 for (int i = 0; i < args.Length; i++)
                 {
-                    string[] arrStringSperator = new string[] { "=" };
-                    Char[] arrCharSperator = arrStringSperator[0].ToCharArray();
+                    Char[] arrCharSperator = new Char[] { '=' };
                     // Splitting into at most two parts keeps any later "=" in the value, so
                     // "--log-file=a=b.log" gives the path "a=b.log".
                     string[] arrParms = (args != null && args.Length > i && args[i] != null ? args[i].Split(arrCharSperator, 2) : null);
