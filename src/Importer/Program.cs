@@ -117,7 +117,7 @@ namespace Importer
                 // --input-file reaches the help branch.
                 if (strInputFilePath != null && strInputFilePath.Length > 0 && strSuccessFolder != null && strSuccessFolder.Length > 0)
                 {
-                    //if movement is not disabled, check if SuccessFolder exists and set it's value to Bussiuness.m_strSuccessFoler
+                    //if movement is not disabled, check if SuccessFolder exists and set it's value to Bussiness.m_strSuccessFolder
                     if (!noMove)
                     {
                         try
